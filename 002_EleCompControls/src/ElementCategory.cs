@@ -1,0 +1,10 @@
+namespace EleCompControls
+{
+    public enum ElementCategory
+    {
+        Metal,
+        Metalloid,
+        Nonmetal,
+        Unknown
+    }
+}

@@ -1,0 +1,7 @@
+namespace WcfLibrary
+{
+    public interface IRemoteSideService
+    {
+        void WaitToClose();
+    }
+}

@@ -1,0 +1,50 @@
+using System;
+using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.ServiceModel.Description;
+
+namespace WcfLibrary
+{
+    public static class ServiceSideServer
+    {
+        public static void Start(string arg, Type serviceType, string pipeNamespace, IRemoteSideService remoteReader)
+        {
+            var baseAddress = new Uri("pipe://localhost:8000/wcfFragmentationService/" + arg);
+            var serviceHost = new ServiceHost(remoteReader, baseAddress);
+            try
+            {
+                var binding = new NetNamedPipeBinding(NetNamedPipeSecurityMode.None)
+                {
+                    SendTimeout = TimeSpan.MaxValue,
+                    ReceiveTimeout = TimeSpan.MaxValue,
+                    MaxReceivedMessageSize = int.MaxValue,
+                    MaxBufferSize = int.MaxValue,
+                    MaxBufferPoolSize = int.MaxValue,
+                    ReaderQuotas =
+                    {
+                        MaxArrayLength = int.MaxValue,
+                        MaxBytesPerRead = int.MaxValue,
+                        MaxStringContentLength = int.MaxValue,
+                    }
+                    
+                };
+                serviceHost.AddServiceEndpoint(serviceType, binding, "net.pipe://localhost/" + pipeNamespace + "/" + arg);
+
+                var serviceMetadataBehavior = new ServiceMetadataBehavior { HttpGetEnabled = false };
+
+                serviceHost.Description.Behaviors.Add(serviceMetadataBehavior);
+
+                serviceHost.Open();
+
+                remoteReader.WaitToClose();
+
+                serviceHost.Close();
+            }
+            finally
+            {
+                if (serviceHost != null)
+                    ((IDisposable)serviceHost).Dispose();
+            }
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using System;
+
+namespace org.belnodex.cdk.annotations
+{
+	[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Final)]
+	[global::IKVM.Attributes.InnerClass("org.belnodex.cdk.annotations.$ProxyTestMethod", global::IKVM.Attributes.Modifiers.Final)]
+	[global::IKVM.Attributes.Implements(new string[] {
+		"org.belnodex.cdk.annotations.TestMethod"})]
+	[global::System.AttributeUsage(global::System.AttributeTargets.Constructor | global::System.AttributeTargets.Method)]
+	public sealed class TestMethodAttribute : global::ikvm.@internal.AnnotationAttributeBase, global::org.belnodex.cdk.annotations.TestMethod
+	{
+		[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+		public TestMethodAttribute(object[] definition) : this()
+		{
+			base.setDefinition(definition);
+		}
+		
+		// Every public constructor chains here, so the base always receives the TestMethod class
+		// literal.
+		private TestMethodAttribute() : base(global::ikvm.@internal.ClassLiteral<global::org.belnodex.cdk.annotations.TestMethod>.Value)
+		{
+		}
+		
+		// Stores the string under the key "value", which value() below reads back.
+		[global::IKVM.Attributes.HideFromJava]
+		public TestMethodAttribute(string value) : this()
+		{
+			base.setValue("value", (object)value);
+		}
+		
+		// Explicit implementation, reachable only through a TestMethod reference.
+		string global::org.belnodex.cdk.annotations.TestMethod.value()
+		{
+			return (string)(object)base.getValue("value");
+		}
+	}
+}
