@@ -1,7 +1,7 @@
-namespace ChemSpider.ChemSpiderMassSpecApiService {
+namespace ChemSpider.ChemSpiderMassSpecApiService
+{
     using System.Xml.Serialization;
 
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34234")]
     [System.SerializableAttribute()]
@@ -11,29 +11,30 @@ namespace ChemSpider.ChemSpiderMassSpecApiService {
     public partial class ExtendedCompoundInfo : object, System.ComponentModel.INotifyPropertyChanged {
         
         private int cSIDField;
-        
+
         private string mfField;
-        
+
         private string sMILESField;
-        
+
         private string inChIField;
-        
+
         private string inChIKeyField;
-        
+
         private double averageMassField;
-        
+
         private double molecularWeightField;
-        
+
         private double monoisotopicMassField;
-        
+
         private double nominalMassField;
-        
+
         private double aLogPField;
-        
+
         private double xLogPField;
-        
+
         private string commonNameField;
-        
+
+        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public int CSID {
             get {
@@ -196,15 +197,16 @@ namespace ChemSpider.ChemSpiderMassSpecApiService {
     public partial class ExtRef : object, System.ComponentModel.INotifyPropertyChanged {
         
         private int cSIDField;
-        
+
         private string ds_nameField;
-        
+
         private string ds_urlField;
-        
+
         private string ext_idField;
-        
+
         private string ext_urlField;
-        
+
+        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public int CSID {
             get {
@@ -283,43 +285,44 @@ namespace ChemSpider.ChemSpiderMassSpecApiService {
     public partial class ExtendedMolCompoundInfo : object, System.ComponentModel.INotifyPropertyChanged {
         
         private int cSIDField;
-        
+
         private string mOL2dField;
-        
+
         private string mOL3dField;
-        
+
         private int referenceCountField;
-        
+
         private int dataSourceCountField;
-        
+
         private int pubMedCountField;
-        
+
         private int rSCCountField;
-        
+
         private string mfField;
-        
+
         private string sMILESField;
-        
+
         private string inChIField;
-        
+
         private string inChIKeyField;
-        
+
         private double averageMassField;
-        
+
         private double molecularWeightField;
-        
+
         private double monoisotopicMassField;
-        
+
         private double nominalMassField;
-        
+
         private double aLogPField;
-        
+
         private double xLogPField;
-        
+
         private string commonNameField;
-        
+
         private ExtRef[] externalReferencesField;
-        
+
+        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public int CSID {
             get {
