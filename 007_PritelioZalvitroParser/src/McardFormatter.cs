@@ -20,7 +20,7 @@ namespace Pritelio.Zalvitro.Parser
             {
                 Id = new CompoundIdentifier(id, "Compound Id"),
                 Description = description,
-                RetentionTime = StandardSdfFormatter.ParseRetentionTime(StandardSdfFormatter.Scan(data, "RETENTION_TIME_MINS")),
+                RetentionTime = StandardSdfFormatter.ParseRetentionTime(StandardSdfFormatter.Scan(data, new[] { "RETENTION_TIME_MINS" })),
                 Url = url
             };
         }
