@@ -36,7 +36,7 @@ namespace Pritelio.Zalvitro.Parser
                 {Line = lineNo};
             if (DestinationAtom < 1 || DestinationAtom > atoms.Count)
                 throw new CompoundException(string.Format("Destination atom number must be between 1 and {0}.", 
-                    atoms.Count), 3, 6)
+                    atoms.Count), 3, 3)
                 { Line = lineNo };
             var model = new StructuredBondModel
             {
