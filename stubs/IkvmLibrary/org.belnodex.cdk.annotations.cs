@@ -1,0 +1,14 @@
+// Stand-in for the CDK annotation interfaces as IKVM converts them (Java annotations become
+// interfaces extending java.lang.annotation.Annotation); their attributes are in 006_org.
+namespace org.belnodex.cdk.annotations
+{
+	public interface TestClass : global::java.lang.annotation.Annotation
+	{
+		string value();
+	}
+
+	public interface TestMethod : global::java.lang.annotation.Annotation
+	{
+		string value();
+	}
+}
