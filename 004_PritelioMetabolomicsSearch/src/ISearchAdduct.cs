@@ -2,7 +2,7 @@ namespace Pritelio.Metabolomics.Search
 {
   public interface ISearchAdduct
   {
-    object Adduct { get; }
+    IAdduct Adduct { get; }
 
     string Name { get; }
 

@@ -1,0 +1,6 @@
+namespace Pritelio.Metabolomics.Search
+{
+  public interface IMetabolomicsSearchApi
+  {
+  }
+}

@@ -1,0 +1,44 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+
+namespace Pritelio.Metabolomics.Search
+{
+  /// <summary>
+  /// A neutral mass to search for, with the adduct results of the features it explains.
+  /// </summary>
+  public class MassToSearch
+  {
+    private readonly double mass;
+    private readonly IEnumerable<AdductSearchResult> adductResults;
+
+    public MassToSearch(double mass, IEnumerable<AdductSearchResult> adductResults)
+    {
+      this.mass = mass;
+      this.adductResults = adductResults;
+    }
+
+    public double Mass { get { return mass; } }
+
+    public IEnumerable<AdductSearchResult> AdductResults { get { return adductResults; } }
+  }
+
+  public class MassesToSearchCalculator
+  {
+    /// <summary>
+    /// The distinct neutral masses of a compound's adducted features; features whose adducts give
+    /// the same neutral mass are searched once.
+    /// </summary>
+    public IEnumerable<MassToSearch> MassesToSearch(ISearchableAdductedCompound compound, ReadOnlyCollection<ISearchAdduct> adducts)
+    {
+      return compound.AdductedFeatures
+        .Select(feature => new { feature, adduct = adducts.FirstOrDefault(a => a.Name == feature.AdductName) })
+        .Where(x => x.adduct != null)
+        .Select(x => new AdductSearchResult(x.feature, x.adduct.NeutralMass(x.feature.AdductedMz), x.adduct.Name))
+        .GroupBy(r => Math.Round(r.MeasuredNeutralMass.Value, 6))
+        .Select(g => new MassToSearch(g.First().MeasuredNeutralMass.Value, g.ToArray()))
+        .ToArray();
+    }
+  }
+}
