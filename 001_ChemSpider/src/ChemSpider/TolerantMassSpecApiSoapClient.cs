@@ -7,9 +7,8 @@ namespace ChemSpider
     using System.ServiceModel.Channels;
     public class TolerantMassSpecApiSoapClient : MassSpecAPISoapClient
     {
-        const string massSpecApiUrl = "http://www.chemspider.com/MassSpecAPI.asmx";
         public TolerantMassSpecApiSoapClient()
-            : base(CreateTolerantBinding(), new EndpointAddress(massSpecApiUrl))
+            : base(CreateTolerantBinding(), new EndpointAddress(Properties.Settings.Default.MassSpecApiUrl))
         {
         }
         internal static Binding CreateTolerantBinding()

@@ -7,7 +7,6 @@ namespace ChemSpider
     using System.ServiceModel.Channels;
     public class TolerantSearchSoapClient : SearchSoapClient
     {
-        const string searchApiUrl = "http://www.chemspider.com/Search.asmx";
         private static Binding CreateTolerantBinding()
         {
             var binding = new BasicHttpBinding();
@@ -20,7 +19,7 @@ namespace ChemSpider
         }
 
         public TolerantSearchSoapClient()
-            : base(CreateTolerantBinding(), new EndpointAddress(searchApiUrl))
+            : base(CreateTolerantBinding(), new EndpointAddress(Properties.Settings.Default.SearchApiUrl))
         {
         }
     }

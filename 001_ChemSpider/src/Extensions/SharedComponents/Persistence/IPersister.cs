@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace Extensions.SharedComponents.Persistence
+{
+    public interface IPersister<T>
+    {
+        IEnumerable<T> Load();
+
+        void Save(IEnumerable<T> items);
+    }
+}
