@@ -1,6 +1,9 @@
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using Pritelio.Atlanta.Extensions;
+using ReactiveUI;
 
 namespace ChemSpider
 {
@@ -66,6 +69,22 @@ namespace ChemSpider
             {
                 command.Execute(null);
             }
+        }
+
+        void DataSourcesSelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            KeepSelection(ViewModel.SelectedDataSources, e);
+        }
+
+        void ChosenDataSourcesSelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            KeepSelection(ViewModel.SelectedChosenDataSources, e);
+        }
+
+        private static void KeepSelection(ReactiveCollection<string> selection, SelectionChangedEventArgs e)
+        {
+            selection.RemoveAll(e.RemovedItems.Cast<string>());
+            selection.AddRange(e.AddedItems.Cast<string>());
         }
 
         void DataSourcesKeyDown(object sender, KeyEventArgs e)

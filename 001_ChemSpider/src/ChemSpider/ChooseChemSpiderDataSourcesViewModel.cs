@@ -70,7 +70,7 @@ namespace ChemSpider
             {
                 usageRecorder.RecordDataSources(SelectedDataSources, "ChooseDataSources.Add",
                     new XAttribute("Filtered", !TextSearch.SearchTerm.IsNullOrEmpty()));
-                AddDataSources(SelectedDataSources);
+                AddDataSources(SelectedDataSources.ToList());
             });
             addAllCommand = new ReactiveCommand(hasDataSources.StartWith(DataSources != null && !DataSources.IsEmpty)
                 .DistinctUntilChanged());
