@@ -1,6 +1,5 @@
 using System;
 using System.Reactive.Concurrency;
-using System.Reactive.Linq;
 using Xunit;
 
 namespace ChemSpider.Tests
@@ -10,20 +9,34 @@ namespace ChemSpider.Tests
         [Fact]
         public void RetriesACommunicationFailureAndGivesUpAfterItsAttempts()
         {
+            // Virtual time: each attempt waits for the poll interval, so the attempts are counted exactly.
+            var time = new HistoricalScheduler();
             int calls = 0;
-            var agent = new RetryAgent(Scheduler.Default, TimeSpan.FromMilliseconds(1), new UsageRecorder());
-            Assert.Equal("ok", agent.Attempt(() => ++calls < 3 ? throw new TimeoutException("no answer") : "ok").Wait());
+            string result = null;
+            Exception error = null;
+            new RetryAgent(time, TimeSpan.FromSeconds(1), new UsageRecorder())
+                .Attempt(() => ++calls < 3 ? throw new TimeoutException("no answer") : "ok")
+                .Subscribe(value => result = value, e => error = e);
+            time.AdvanceBy(TimeSpan.FromSeconds(10));
+            Assert.Equal("ok", result);
             Assert.Equal(3, calls);
 
             calls = 0;
-            agent = new RetryAgent(Scheduler.Default, TimeSpan.FromMilliseconds(1), new UsageRecorder());
-            var error = Assert.Throws<AggregateException>(() => agent.Attempt<string>(() => { calls++; throw new TimeoutException("no answer"); }).Wait());
+            new RetryAgent(time, TimeSpan.FromSeconds(1), new UsageRecorder())
+                .Attempt<string>(() => { calls++; throw new TimeoutException("no answer"); })
+                .Subscribe(value => result = value, e => error = e);
+            time.AdvanceBy(TimeSpan.FromSeconds(10));
             Assert.Equal(3, calls);
-            Assert.Equal(3, error.InnerExceptions.Count);
+            Assert.Equal(3, Assert.IsType<AggregateException>(error).InnerExceptions.Count);
 
             calls = 0;
-            Assert.Throws<AggregateException>(() => agent.Attempt<string>(() => { calls++; throw new InvalidOperationException("not a communication failure"); }).Wait());
+            error = null;
+            new RetryAgent(time, TimeSpan.FromSeconds(1), new UsageRecorder())
+                .Attempt<string>(() => { calls++; throw new InvalidOperationException("not a communication failure"); })
+                .Subscribe(value => result = value, e => error = e);
+            time.AdvanceBy(TimeSpan.FromSeconds(10));
             Assert.Equal(1, calls);
+            Assert.IsType<AggregateException>(error);
         }
     }
 }
