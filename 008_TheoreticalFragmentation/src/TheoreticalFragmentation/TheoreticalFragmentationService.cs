@@ -104,15 +104,13 @@ namespace TheoreticalFragmentation
                 var psv = fragmentCalculator.AllAdductFragments.Select(x => string.Format(CultureInfo.InvariantCulture, "{0:G17} {1:G17}", x.ShiftedMass, x.Intensity));
                 var fragmentSdf = string.Join("\n", psv);
 
-                RemoteSideFragmentationResult[] responses;
-                using (cancellationToken.Register(() => { throw new OperationCanceledException(); }, useSynchronizationContext: false))
-                {
-                    responses = fragmentationService.Fragment(sdfName,
+                // A cancel during the call takes effect when it returns: a callback registered on the
+                // token would throw in the canceller's Cancel() instead, and not stop the call.
+                var responses = fragmentationService.Fragment(sdfName,
                                                               fragmentSdf,
                                                               fragmentationSearchParameters.IonizationMode,
                                                               fragmentationSearchParameters.MzAbsolute,
                                                               fragmentationSearchParameters.MzPpm);
-                }
 
                 cancellationToken.ThrowIfCancellationRequested();
 
