@@ -164,7 +164,7 @@ namespace Pritelio.Zalvitro.Parser
             var url = Scan(data, this.urlKeys);
             if (string.IsNullOrEmpty(url) && this.urlFormatters.Any())
             {
-                string urlFromFormatters = ScanKey(data, this.idKeys);
+                string urlFromFormatters = ScanForFirstKey(data, this.idKeys).Item2;
                 if (!string.IsNullOrWhiteSpace(urlFromFormatters) && this.urlFormatters.ContainsKey(urlFromFormatters))
                 {
                     url = string.Format(RedirectUrlFormat, this.urlFormatters[urlFromFormatters], id);

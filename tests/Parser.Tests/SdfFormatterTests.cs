@@ -25,6 +25,10 @@ namespace Parser.Tests
             Assert.Equal("1-Methylhistidine", auto.Description);
             Assert.Equal("http://redirect.example/redirect/outbound?p=hmdb&param=HMDB0000001", auto.Url);
 
+            var blankFirstId = Format(SdfFormatters.DefaultFormatter, "mol", "PUBCHEM_COMPOUND_CID", "", "KEGG", "C00132");
+            Assert.Equal("C00132", blankFirstId.Id.Value);
+            Assert.Equal("http://redirect.example/redirect/outbound?p=kegg&param=C00132", blankFirstId.Url);   // the link's source is the id's key
+
             var kegg = Format(StandardSdfFormatter.CreateKegg(), "water", "KEGG", "C00001", "FORMULA", "H2O");
             Assert.Equal("C00001", kegg.Id.Value);
             Assert.Equal("water", kegg.Description);

@@ -38,6 +38,6 @@ namespace Pritelio.Zalvitro.Interfaces
     {
         Default = 0,
         Polymer,
-        Repeating
+        Repeating = Polymer
     }
 }
