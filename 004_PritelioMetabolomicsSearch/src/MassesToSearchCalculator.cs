@@ -27,18 +27,20 @@ namespace Pritelio.Metabolomics.Search
   public class MassesToSearchCalculator
   {
     /// <summary>
-    /// The distinct neutral masses of a compound's adducted features; features whose adducts give
-    /// the same neutral mass are searched once.
+    /// The compound's neutral mass where the host gives one, else the distinct neutral masses of its
+    /// adducted features; each mass carries the adduct results of all the compound's features.
     /// </summary>
     public IEnumerable<MassToSearch> MassesToSearch(ISearchableAdductedCompound compound, ReadOnlyCollection<ISearchAdduct> adducts)
     {
-      return compound.AdductedFeatures
+      var adductResults = compound.AdductedFeatures
         .Select(feature => new { feature, adduct = adducts.FirstOrDefault(a => a.Name == feature.AdductName) })
         .Where(x => x.adduct != null)
         .Select(x => new AdductSearchResult(x.feature, x.adduct.NeutralMass(x.feature.AdductedMz), x.adduct.Name))
-        .GroupBy(r => Math.Round(r.MeasuredNeutralMass.Value, 6))
-        .Select(g => new MassToSearch(g.First().MeasuredNeutralMass.Value, g.ToArray()))
         .ToArray();
+      var masses = compound.NeutralMass.HasValue && adductResults.Any()
+        ? new[] { compound.NeutralMass.Value }
+        : adductResults.GroupBy(r => Math.Round(r.MeasuredNeutralMass.Value, 6)).Select(g => g.First().MeasuredNeutralMass.Value);
+      return masses.Select(mass => new MassToSearch(mass, adductResults)).ToArray();
     }
   }
 }

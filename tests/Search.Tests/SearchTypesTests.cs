@@ -58,18 +58,18 @@ namespace Search.Tests
         }
 
         [Fact]
-        public void MassesToSearchMergesAdductsGivingTheSameNeutralMass()
+        public void EachMassToSearchCarriesTheAdductResultsOfAllTheCompoundsFeatures()
         {
-            var adducts = new ReadOnlyCollection<ISearchAdduct>(new ISearchAdduct[] { new SearchAdduct("M+H", 1.007276), new SearchAdduct("M+Na", 22.989218), new SearchAdduct("M-H", -1.007276) });
-            var compound = new SearchCompound(new Feature("M+H", 181.070665), new Feature("M+Na", 203.052607), new Feature("M-H", 180.070665), new Feature("M+K", 219.0));
+            var adducts = new ReadOnlyCollection<ISearchAdduct>(new ISearchAdduct[] { new SearchAdduct("M+H", 1.007276), new SearchAdduct("M+Na", 22.989218) });
+            var features = new ISearchableFeature[] { new Feature("M+H", 181.0707), new Feature("M+Na", 203.0526), new Feature("M+K", 219.0) };
 
-            var masses = new MassesToSearchCalculator().MassesToSearch(compound, adducts).ToArray();
+            var measured = new MassesToSearchCalculator().MassesToSearch(new SearchCompound(null, features), adducts).ToArray();
+            Assert.Equal(new[] { 180.063424, 180.063382 }, measured.Select(m => Math.Round(m.Mass, 6)));
+            Assert.All(measured, m => Assert.Equal(new[] { "M+H", "M+Na" }, m.AdductResults.Select(r => r.AdductName)));
 
-            Assert.Equal(2, masses.Length);
-            Assert.Equal(180.063389, masses[0].Mass, 6);
-            Assert.Equal(new[] { "M+H", "M+Na" }, masses[0].AdductResults.Select(r => r.AdductName));
-            Assert.Equal(181.077941, masses[1].Mass, 6);
-            Assert.Same(compound.AdductedFeatures.ElementAt(2), masses[1].AdductResults.Single().Feature);
+            var given = new MassesToSearchCalculator().MassesToSearch(new SearchCompound(180.063388, features), adducts).Single();
+            Assert.Equal(180.063388, given.Mass);
+            Assert.Equal(features.Take(2), given.AdductResults.Select(r => r.Feature));
         }
 
         [Fact]
@@ -121,9 +121,9 @@ namespace Search.Tests
 
         private class SearchCompound : ISearchableAdductedCompound
         {
-            public SearchCompound(params ISearchableFeature[] features) { AdductedFeatures = features; }
+            public SearchCompound(double? neutralMass, params ISearchableFeature[] features) { NeutralMass = neutralMass; AdductedFeatures = features; }
             public object Compound => this;
-            public double? NeutralMass => null;
+            public double? NeutralMass { get; }
             public bool IncludeInSearch => true;
             public IEnumerable<ISearchableFeature> AdductedFeatures { get; }
             public TimeSpan RetentionTime => TimeSpan.Zero;
