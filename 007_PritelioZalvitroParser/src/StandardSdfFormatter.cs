@@ -210,17 +210,6 @@ namespace Pritelio.Zalvitro.Parser
             }
         }
 
-        /// <summary>
-        /// Gets the first key from the dictionary.
-        /// </summary>
-        private static string ScanKey(IDictionary<string, string> data, IEnumerable<string> args)
-        {
-            return
-                args.Where(data.ContainsKey)
-                    .FirstOrDefault(
-                        arg => !ignorableValues.Contains(data[arg], StringComparer.InvariantCultureIgnoreCase));
-        }
-
         private string GenerateId(IList<IStructuredAtomModel> atoms, IList<IStructuredBondModel> bonds)
         {
             var id = MolfileHasher.Hash(MolfileHasher.DescribeMolecule(atoms, bonds));
@@ -252,7 +241,7 @@ namespace Pritelio.Zalvitro.Parser
         }
 
         /// <summary>
-        /// if the data contains any of these values then the ScanKey method will ignore it. Useful for outputting a property panel.
+        /// if the data contains any of these values then the Scan methods will ignore it. Useful for outputting a property panel.
         /// </summary>
         private static readonly string[] ignorableValues = { "Not Available", "(None)", "No Name" };
 
