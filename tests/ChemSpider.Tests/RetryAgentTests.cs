@@ -1,5 +1,6 @@
 using System;
 using System.Reactive.Concurrency;
+using System.Threading;
 using Xunit;
 
 namespace ChemSpider.Tests
@@ -37,6 +38,16 @@ namespace ChemSpider.Tests
             time.AdvanceBy(TimeSpan.FromSeconds(10));
             Assert.Equal(1, calls);
             Assert.IsType<AggregateException>(error);
+
+            // Cancelled while the query keeps failing: it stops with the cancellation.
+            calls = 0;
+            error = null;
+            new RetryAgent(time, TimeSpan.FromSeconds(1), new UsageRecorder())
+                .Attempt<string>(() => { calls++; throw new InvalidOperationException("not a communication failure"); }, new CancellationToken(true))
+                .Subscribe(value => result = value, e => error = e);
+            time.AdvanceBy(TimeSpan.FromSeconds(10));
+            Assert.Equal(1, calls);
+            Assert.IsAssignableFrom<OperationCanceledException>(error);
         }
     }
 }

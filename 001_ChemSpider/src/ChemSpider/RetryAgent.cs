@@ -60,11 +60,12 @@ namespace ChemSpider
 				source
 					.Select(attempt => {
 						try {
-							queries++;
+							Interlocked.Increment(ref queries);
 							return Tuple.Create(query());
 						} catch (Exception ex) {
 							if (IsErrorFatal(ex, attempt + 1) && !token.IsCancellationRequested)
 								throw new AggregateException(failures);
+							token.ThrowIfCancellationRequested();
 							return null;
 						}
 					})
