@@ -29,6 +29,7 @@ namespace Pritelio.Zalvitro.Parser
         public FixedLengthLineReader Skip(int length)
         {
             line = line.Remove(0, length);
+            position += length;
             return this;
         }
 

@@ -23,7 +23,7 @@ namespace Pritelio.Zalvitro.Parser
         private void AddIsotope(StringBuilder str, KeyValuePair<int, int> isotope)
         {
             str.Append(symbol);
-            if (isotopes.Any(i => i.Key > 0))
+            if (isotopes.Any(i => i.Key != 0))
                 str.AppendFormat("[{0}]", massNumber + isotope.Key);
             if (isotope.Value > 1)
                 str.Append(isotope.Value);
@@ -123,7 +123,7 @@ namespace Pritelio.Zalvitro.Parser
                 !groups.Any())
             {
                 result.Append(GetHillFormula(ungroupedAtoms));
-                first = true;
+                first = ungroupedFormula.Length > 0;
             }
             foreach (var group in groups.Where(g => g.Atoms.Any()))
             {

@@ -30,10 +30,12 @@ namespace Pritelio.Zalvitro.Parser
 
         public static string Hash(string text)
         {
-            var md5 = MD5.Create();
-            byte[] textBytes = Encoding.ASCII.GetBytes(text);
-            byte[] hash = md5.ComputeHash(textBytes);
-            return System.Convert.ToBase64String(hash);
+            using (var md5 = MD5.Create())
+            {
+                byte[] textBytes = Encoding.ASCII.GetBytes(text);
+                byte[] hash = md5.ComputeHash(textBytes);
+                return System.Convert.ToBase64String(hash);
+            }
         }
     }
 }

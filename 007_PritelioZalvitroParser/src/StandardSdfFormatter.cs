@@ -127,7 +127,7 @@ namespace Pritelio.Zalvitro.Parser
 
             return double.Parse(
                 input, 
-                NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, 
+                NumberStyles.Float, 
                 CultureInfo.InvariantCulture);
         }
 
@@ -167,13 +167,13 @@ namespace Pritelio.Zalvitro.Parser
                 string urlFromFormatters = ScanForFirstKey(data, this.idKeys).Item2;
                 if (!string.IsNullOrWhiteSpace(urlFromFormatters) && this.urlFormatters.ContainsKey(urlFromFormatters))
                 {
-                    url = string.Format(RedirectUrlFormat, this.urlFormatters[urlFromFormatters], id);
+                    url = string.Format(RedirectUrlFormat, this.urlFormatters[urlFromFormatters], Uri.EscapeDataString(id));
                 }
             }
 
             if (string.IsNullOrEmpty(url) && !string.IsNullOrEmpty(this.urlFormat) && !this.isGeneratedId)
             {
-                url = string.Format(RedirectUrlFormat, this.urlFormat, id);
+                url = string.Format(RedirectUrlFormat, this.urlFormat, Uri.EscapeDataString(id));
             }
 
             return url;

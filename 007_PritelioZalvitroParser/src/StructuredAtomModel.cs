@@ -40,6 +40,7 @@ namespace Pritelio.Zalvitro.Parser
             {
                 this.symbol = value;
                 this.Element = Element.FromSymbol(value);
+                this.mass = double.MinValue;
             }
         }
 
@@ -87,7 +88,13 @@ namespace Pritelio.Zalvitro.Parser
 
         public int Radical { get; set; }
 
-        public int MassDifference { get; set; }
+        private int massDifference;
+
+        public int MassDifference
+        {
+            get { return this.massDifference; }
+            set { this.massDifference = value; this.mass = double.MinValue; }
+        }
 
         public IList<IStructuredBondModel> Bonds { get; set; }
 

@@ -165,7 +165,7 @@ namespace Pritelio.Zalvitro.Parser
         public double CalculateTotalMass(int n)
         {
             return CalculateMass(ungroupedAtoms) +
-                   Groups.Sum(group => CalculateMass(group.Atoms) * n);
+                   Groups.Where(group => group.Type == StructuredGroupType.Repeating).Sum(group => CalculateMass(group.Atoms) * n);
         }
 
         public string CalculateGroupedMass()
