@@ -38,7 +38,18 @@ namespace WcfFragmentationClient
 
         public RemoteSideFragmentationResult[] Fragment(string candidatesSdf, string peaks, int ionizationMode, double mzAbs, double mzPpm)
         {
-            return fragmenter.Fragment(candidatesSdf, peaks, ionizationMode, mzAbs, mzPpm);
+            // A cancel aborts the running call, which then ends in an OperationCanceledException.
+            using (cancellationToken.Register(fragmenter.Abort))
+            {
+                try
+                {
+                    return fragmenter.Fragment(candidatesSdf, peaks, ionizationMode, mzAbs, mzPpm);
+                }
+                catch (CommunicationException) when (cancellationToken.IsCancellationRequested)
+                {
+                    throw new OperationCanceledException(cancellationToken);
+                }
+            }
         }
 
         public double Score(IEnumerable<Tuple<double, double>> spectrumPeaks, IEnumerable<Tuple<double, double, double>> matchedFragments, double compoundTotalBondEnergy)

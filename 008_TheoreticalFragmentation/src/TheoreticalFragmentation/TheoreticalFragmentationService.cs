@@ -104,8 +104,7 @@ namespace TheoreticalFragmentation
                 var psv = fragmentCalculator.AllAdductFragments.Select(x => string.Format(CultureInfo.InvariantCulture, "{0:G17} {1:G17}", x.ShiftedMass, x.Intensity));
                 var fragmentSdf = string.Join("\n", psv);
 
-                // A cancel during the call takes effect when it returns: a callback registered on the
-                // token would throw in the canceller's Cancel() instead, and not stop the call.
+                // A cancel during the call aborts it, and the call throws OperationCanceledException.
                 var responses = fragmentationService.Fragment(sdfName,
                                                               fragmentSdf,
                                                               fragmentationSearchParameters.IonizationMode,
