@@ -27,7 +27,7 @@ namespace WcfLibrary
                 sb.Append(" ");
                 sb.Append(additionalCommandLineArguments);
             }
-            Process.Start(servicePath, sb.ToString());
+            Process.Start(servicePath, sb.ToString())?.Dispose();
 
             TClient client = null;
 
@@ -69,6 +69,7 @@ namespace WcfLibrary
                 }
                 catch (EndpointNotFoundException)
                 {
+                    client?.Abort();
                     client = null;
                     // server haven't loaded yet, we'll wait
                 }
