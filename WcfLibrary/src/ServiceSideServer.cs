@@ -7,10 +7,10 @@ namespace WcfLibrary
 {
     public static class ServiceSideServer
     {
-        public static void Start(string arg, Type serviceType, string pipeNamespace, IRemoteSideService remoteReader)
+        public static void Start(string id, Type serviceType, string pipeNamespace, IRemoteSideService remoteService)
         {
-            var baseAddress = new Uri("pipe://localhost:8000/wcfFragmentationService/" + arg);
-            var serviceHost = new ServiceHost(remoteReader, baseAddress);
+            var baseAddress = new Uri("pipe://localhost:8000/wcfFragmentationService/" + id);
+            var serviceHost = new ServiceHost(remoteService, baseAddress);
             try
             {
                 var binding = new NetNamedPipeBinding(NetNamedPipeSecurityMode.None)
@@ -28,7 +28,7 @@ namespace WcfLibrary
                     }
                     
                 };
-                serviceHost.AddServiceEndpoint(serviceType, binding, "net.pipe://localhost/" + pipeNamespace + "/" + arg);
+                serviceHost.AddServiceEndpoint(serviceType, binding, "net.pipe://localhost/" + pipeNamespace + "/" + id);
 
                 var serviceMetadataBehavior = new ServiceMetadataBehavior { HttpGetEnabled = false };
 
@@ -36,7 +36,7 @@ namespace WcfLibrary
 
                 serviceHost.Open();
 
-                remoteReader.WaitToClose();
+                remoteService.WaitToClose();
 
                 serviceHost.Close();
             }
