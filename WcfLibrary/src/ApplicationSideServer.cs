@@ -10,14 +10,14 @@ namespace WcfLibrary
 {
     public static class ApplicationSideServer
     {
-        public static TClient Start<TClientBase, TClient>(
+        public static TClient Start<TChannel, TClient>(
             string servicePath, 
             string additionalCommandLineArguments, 
             string serviceNamespace,
             Func<Binding, EndpointAddress, TClient> makeClient, 
             Action<TClient> open)
-                where TClientBase : class
-                where TClient : ClientBase<TClientBase>
+                where TChannel : class
+                where TClient : ClientBase<TChannel>
         {
             var sb = new StringBuilder();
             var guid = Guid.NewGuid().ToString();
@@ -58,8 +58,7 @@ namespace WcfLibrary
                     foreach (var operation in client.ChannelFactory.Endpoint.Contract.Operations)
                     {
                         var dataContractSerializerOperationBehavior =
-                            operation.Behaviors.Find<DataContractSerializerOperationBehavior>()
-                            as DataContractSerializerOperationBehavior;
+                            operation.Behaviors.Find<DataContractSerializerOperationBehavior>();
 
                         if (dataContractSerializerOperationBehavior != null)
                             dataContractSerializerOperationBehavior.MaxItemsInObjectGraph = int.MaxValue;
