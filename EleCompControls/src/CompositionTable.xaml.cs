@@ -65,7 +65,7 @@ namespace EleCompControls
         }
 
         // This normally fires after the user initiates an edit on a DataGridCell
-        // It fn also fires when the value of the cell changes programatically
+        // It also fires when the value of the cell changes programatically
         // Even though it fires in some unwanted situations, we don't really care
         private void ElementsGrid_OnBeginningEdit(object sender, DataGridBeginningEditEventArgs e)
         {
@@ -81,7 +81,7 @@ namespace EleCompControls
         }
 
         // This normally fires after the user has edited a DataGridCell
-        // It fn also fires when the value of the cell changes programatically
+        // It also fires when the value of the cell changes programatically
         // Even though it fires in some unwanted situations, we don't really care
         private void ElementsGrid_OnCellEditEnding(object sender, DataGridCellEditEndingEventArgs e)
         {
