@@ -56,27 +56,27 @@ namespace EleCompControls
 
         private void ToggleButton_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
-            var element = (ToggleButton)sender;
-            var viewModel = element.DataContext as ElementCountRangeViewModel;
+            var button = (ToggleButton)sender;
+            var viewModel = button.DataContext as ElementCountRangeViewModel;
 
             if (viewModel != null)
                 switch (viewModel.Category)
                 {
                     case ElementCategory.Metal:
-                        element.Style = metalStyle;
+                        button.Style = metalStyle;
                         break;
                     case ElementCategory.Metalloid:
-                        element.Style = metalloidStyle;
+                        button.Style = metalloidStyle;
                         break;
                     case ElementCategory.Nonmetal:
-                        element.Style = nonmetalStyle;
+                        button.Style = nonmetalStyle;
                         break;
                     case ElementCategory.Unknown:
-                        element.Style = unknownStyle;
+                        button.Style = unknownStyle;
                         break;
                 }
             else
-                element.Style = unknownStyle;
+                button.Style = unknownStyle;
         }
 
         private void RecordElementRemoval(string elementSymbol, string uiSource)
