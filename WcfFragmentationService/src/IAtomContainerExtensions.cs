@@ -1,6 +1,6 @@
-using org.belnodex.cdk.interfaces;
-using org.belnodex.cdk.io;
-using org.belnodex.cdk.tools.manipulator;
+using org.openscience.cdk.interfaces;
+using org.openscience.cdk.io;
+using org.openscience.cdk.tools.manipulator;
 using java.io;
 
 namespace WcfFragmentationService

@@ -7,8 +7,8 @@ using System.Globalization;
 using System.Linq;
 using System.Threading;
 using MetFragNET.Results;
-using org.belnodex.cdk;
-using org.belnodex.cdk.interfaces;
+using org.openscience.cdk;
+using org.openscience.cdk.interfaces;
 
 namespace MetFragNET
 {

@@ -1,7 +1,7 @@
 // Stand-in for MetFragNET's result types (MetFragNET.Results): one row per candidate with the
 // fragments that explain peaks of the spectrum.
 using System.Collections.Generic;
-using org.belnodex.cdk.interfaces;
+using org.openscience.cdk.interfaces;
 
 namespace MetFragNET.Results
 {

@@ -1,4 +1,4 @@
-using org.belnodex.cdk.annotations;
+using org.openscience.cdk.annotations;
 using Xunit;
 
 namespace Service.Tests

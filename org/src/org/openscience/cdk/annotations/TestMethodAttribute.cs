@@ -1,13 +1,13 @@
 using System;
 
-namespace org.belnodex.cdk.annotations
+namespace org.openscience.cdk.annotations
 {
 	[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Final)]
-	[global::IKVM.Attributes.InnerClass("org.belnodex.cdk.annotations.$ProxyTestMethod", global::IKVM.Attributes.Modifiers.Final)]
+	[global::IKVM.Attributes.InnerClass("org.openscience.cdk.annotations.$ProxyTestMethod", global::IKVM.Attributes.Modifiers.Final)]
 	[global::IKVM.Attributes.Implements(new string[] {
-		"org.belnodex.cdk.annotations.TestMethod"})]
+		"org.openscience.cdk.annotations.TestMethod"})]
 	[global::System.AttributeUsage(global::System.AttributeTargets.Constructor | global::System.AttributeTargets.Method)]
-	public sealed class TestMethodAttribute : global::ikvm.@internal.AnnotationAttributeBase, global::org.belnodex.cdk.annotations.TestMethod
+	public sealed class TestMethodAttribute : global::ikvm.@internal.AnnotationAttributeBase, global::org.openscience.cdk.annotations.TestMethod
 	{
 		[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
 		public TestMethodAttribute(object[] definition) : this()
@@ -17,7 +17,7 @@ namespace org.belnodex.cdk.annotations
 		
 		// Every public constructor chains here, so the base always receives the TestMethod class
 		// literal.
-		private TestMethodAttribute() : base(global::ikvm.@internal.ClassLiteral<global::org.belnodex.cdk.annotations.TestMethod>.Value)
+		private TestMethodAttribute() : base(global::ikvm.@internal.ClassLiteral<global::org.openscience.cdk.annotations.TestMethod>.Value)
 		{
 		}
 		
@@ -29,7 +29,7 @@ namespace org.belnodex.cdk.annotations
 		}
 		
 		// Explicit implementation, reachable only through a TestMethod reference.
-		string global::org.belnodex.cdk.annotations.TestMethod.value()
+		string global::org.openscience.cdk.annotations.TestMethod.value()
 		{
 			return (string)(object)base.getValue("value");
 		}

@@ -1,10 +1,10 @@
-namespace org.belnodex.cdk.annotations
+namespace org.openscience.cdk.annotations
 {
 	[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Final)]
-	[global::IKVM.Attributes.InnerClass("org.belnodex.cdk.annotations.$ProxyTestClass", global::IKVM.Attributes.Modifiers.Final)]
+	[global::IKVM.Attributes.InnerClass("org.openscience.cdk.annotations.$ProxyTestClass", global::IKVM.Attributes.Modifiers.Final)]
 	[global::IKVM.Attributes.Implements(new string[] {
-		"org.belnodex.cdk.annotations.TestClass"})]
-	public sealed class TestClassAttribute : global::ikvm.@internal.AnnotationAttributeBase, global::org.belnodex.cdk.annotations.TestClass
+		"org.openscience.cdk.annotations.TestClass"})]
+	public sealed class TestClassAttribute : global::ikvm.@internal.AnnotationAttributeBase, global::org.openscience.cdk.annotations.TestClass
 	{
 		[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
 		public TestClassAttribute(object[] definition) : this()
@@ -14,7 +14,7 @@ namespace org.belnodex.cdk.annotations
 		
 		// Every public constructor chains here, so the base always receives the TestClass class
 		// literal.
-		private TestClassAttribute() : base(global::ikvm.@internal.ClassLiteral<global::org.belnodex.cdk.annotations.TestClass>.Value)
+		private TestClassAttribute() : base(global::ikvm.@internal.ClassLiteral<global::org.openscience.cdk.annotations.TestClass>.Value)
 		{
 		}
 		
@@ -26,7 +26,7 @@ namespace org.belnodex.cdk.annotations
 		}
 		
 		// Explicit implementation, reachable only through a TestClass reference.
-		string global::org.belnodex.cdk.annotations.TestClass.value()
+		string global::org.openscience.cdk.annotations.TestClass.value()
 		{
 			return (string)(object)base.getValue("value");
 		}

@@ -1,4 +1,4 @@
-namespace org.belnodex.cdk.smiles.smarts.parser
+namespace org.openscience.cdk.smiles.smarts.parser
 {
 	/// <summary>
 	/// Node-type numbers for the query parser tree. Values run from 0 to 38 with no gaps or

@@ -1,6 +1,6 @@
 // Stand-in for the CDK annotation interfaces as IKVM converts them (Java annotations become
 // interfaces extending java.lang.annotation.Annotation); their attributes are in org/.
-namespace org.belnodex.cdk.annotations
+namespace org.openscience.cdk.annotations
 {
 	public interface TestClass : global::java.lang.annotation.Annotation
 	{
