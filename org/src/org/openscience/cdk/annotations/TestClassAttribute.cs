@@ -22,13 +22,13 @@ namespace org.openscience.cdk.annotations
 		public TestClassAttribute(string value) : this()
 		{
 			// Stores the string under the key "value", which value() below reads back.
-			base.setValue("value", (object)value);
+			base.setValue("value", value);
 		}
 		
 		// Explicit implementation, reachable only through a TestClass reference.
 		string global::org.openscience.cdk.annotations.TestClass.value()
 		{
-			return (string)(object)base.getValue("value");
+			return (string)base.getValue("value");
 		}
 	}
 }

@@ -25,13 +25,13 @@ namespace org.openscience.cdk.annotations
 		[global::IKVM.Attributes.HideFromJava]
 		public TestMethodAttribute(string value) : this()
 		{
-			base.setValue("value", (object)value);
+			base.setValue("value", value);
 		}
 		
 		// Explicit implementation, reachable only through a TestMethod reference.
 		string global::org.openscience.cdk.annotations.TestMethod.value()
 		{
-			return (string)(object)base.getValue("value");
+			return (string)base.getValue("value");
 		}
 	}
 }
