@@ -14,7 +14,7 @@ namespace __WorkaroundBaseClass__.com.ibm.icu.impl
 		/// setLoadingStatus and getParent before either is called.
 		/// </summary>
 		[global::IKVM.Attributes.HideFromJava]
-		protected internal override void setLoadingStatus(int a)
+		protected internal override void setLoadingStatus(int newStatus)
 		{
 			throw new global::java.lang.AbstractMethodError();
 		}

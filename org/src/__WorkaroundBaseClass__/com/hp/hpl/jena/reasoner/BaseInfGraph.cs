@@ -8,7 +8,7 @@ namespace __WorkaroundBaseClass__.com.hp.hpl.jena.reasoner
 		/// Internal, so only types in this assembly can derive from this base.
 		/// </summary>
 		[global::IKVM.Attributes.HideFromJava]
-		internal BaseInfGraph(global::com.hp.hpl.jena.shared.ReificationStyle a) : base(a)
+		internal BaseInfGraph(global::com.hp.hpl.jena.shared.ReificationStyle style) : base(style)
 		{
 		}
 		
@@ -17,7 +17,7 @@ namespace __WorkaroundBaseClass__.com.hp.hpl.jena.reasoner
 		/// built on this base must supply its own find.
 		/// </summary>
 		[global::IKVM.Attributes.HideFromJava]
-		protected internal override global::com.hp.hpl.jena.util.iterator.ExtendedIterator graphBaseFind(global::com.hp.hpl.jena.graph.TripleMatch a)
+		protected internal override global::com.hp.hpl.jena.util.iterator.ExtendedIterator graphBaseFind(global::com.hp.hpl.jena.graph.TripleMatch match)
 		{
 			throw new global::java.lang.AbstractMethodError();
 		}
