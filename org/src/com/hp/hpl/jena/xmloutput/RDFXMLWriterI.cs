@@ -4,7 +4,7 @@ namespace com.hp.hpl.jena.xmloutput
 		"com.hp.hpl.jena.rdf.model.RDFWriter"})]
 	public interface RDFXMLWriterI : global::com.hp.hpl.jena.rdf.model.RDFWriter
 	{
-		object setProperty(string str, object obj);
+		object setProperty(string propertyName, object propertyValue);
 		
 		public static readonly object _NotInteresting;
 		
