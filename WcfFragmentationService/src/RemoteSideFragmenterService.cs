@@ -12,7 +12,7 @@ namespace WcfFragmentationService
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single,IncludeExceptionDetailInFaults=true,MaxItemsInObjectGraph = int.MaxValue, ConcurrencyMode=ConcurrencyMode.Multiple)]
     public class RemoteSideFragmenterService : IRemoteSideFragmenter, IRemoteSideService
     {
-        private readonly ManualResetEvent importFinished=new ManualResetEvent(false);
+        private readonly ManualResetEvent channelClosed=new ManualResetEvent(false);
 
         public void WaitForFragmentations()
         {
@@ -39,12 +39,12 @@ namespace WcfFragmentationService
 
         private void Channel_Closed(object sender, EventArgs e)
         {
-            importFinished.Set();
+            channelClosed.Set();
         }
 
         public void WaitToClose()
         {
-            importFinished.WaitOne();
+            channelClosed.WaitOne();
         }
     }
 }
