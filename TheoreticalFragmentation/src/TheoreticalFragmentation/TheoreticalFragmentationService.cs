@@ -77,10 +77,10 @@ namespace TheoreticalFragmentation
             if (adductedCompoundSearchResult.TheoreticalMass == null) // unless we know mass, don't try theoretical fragmentation
                 return;
 
-            var sdfName = "";
+            var compoundSdf = "";
             try
             {
-                sdfName = sdfRecorder.SdfForCompound(adductedCompoundSearchResult.CompoundId);
+                compoundSdf = sdfRecorder.SdfForCompound(adductedCompoundSearchResult.CompoundId);
             }
             catch (KeyNotFoundException)
             {
@@ -101,12 +101,12 @@ namespace TheoreticalFragmentation
                 var adductDetails = adducts.Single(a => a.Name == adductResult.AdductName);
                 var fragmentCalculator = AdductedFragmentCalculator.ForAdduct(adductedCompoundSearchResult.TheoreticalMass.Value, adductDetails);
                 fragmentCalculator.AddFragments(adductWithMsms.FragmentSpectrum, fragmentationSearchParameters.IonizationMode);
-                var psv = fragmentCalculator.AllAdductFragments.Select(x => string.Format(CultureInfo.InvariantCulture, "{0:G17} {1:G17}", x.ShiftedMass, x.Intensity));
-                var fragmentSdf = string.Join("\n", psv);
+                var peakLines = fragmentCalculator.AllAdductFragments.Select(x => string.Format(CultureInfo.InvariantCulture, "{0:G17} {1:G17}", x.ShiftedMass, x.Intensity));
+                var peaks = string.Join("\n", peakLines);
 
                 // A cancel during the call aborts it, and the call throws OperationCanceledException.
-                var responses = fragmentationService.Fragment(sdfName,
-                                                              fragmentSdf,
+                var responses = fragmentationService.Fragment(compoundSdf,
+                                                              peaks,
                                                               fragmentationSearchParameters.IonizationMode,
                                                               fragmentationSearchParameters.MzAbsolute,
                                                               fragmentationSearchParameters.MzPpm);
