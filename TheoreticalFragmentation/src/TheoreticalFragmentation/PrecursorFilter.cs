@@ -5,7 +5,7 @@ using Pritelio.Metabolomics.Search;
 namespace TheoreticalFragmentation
 {
     /// <summary>
-    ///  Seperates matched precursors from identified peaks and matched fragments
+    ///  Separates matched precursors from identified peaks and matched fragments
     /// </summary>
     public class PrecursorFilter
     {
@@ -13,17 +13,17 @@ namespace TheoreticalFragmentation
 
         private readonly IEnumerable<IMatchedFragment> filteredMatchedFragments;
 
-        public PrecursorFilter(IEnumerable<double> adductedPrecusorMzs, IAggregatedMatches aggregatedMatches, double neutralMass, int ionizationMode, IRange range)
+        public PrecursorFilter(IEnumerable<double> adductedPrecursorMzs, IAggregatedMatches aggregatedMatches, double neutralMass, int ionizationMode, IRange range)
         {
-            var precursorMzs = adductedPrecusorMzs.Concat(new[] { neutralMass + AdductedFragmentCalculator.ElectronLossOrGainShift(ionizationMode) }).ToArray();
+            var precursorMzs = adductedPrecursorMzs.Concat(new[] { neutralMass + AdductedFragmentCalculator.ElectronLossOrGainShift(ionizationMode) }).ToArray();
 
-            var unfilteredSet = aggregatedMatches.ExperimentPeaks
+            var filteredPeaks = aggregatedMatches.ExperimentPeaks
                                        .Where(x => !MatchesAnyPrecursorMz(precursorMzs, x.MZ, range))
                                        .Where(x => x.FragmentMatch == null ||
                                                    !MatchesAnyPrecursorMz(precursorMzs, x.FragmentMatch.FragmentMz, range)).ToArray();
 
-            this.filteredSpectrumPeaks = unfilteredSet;
-            this.filteredMatchedFragments = unfilteredSet.Where(x => x.FragmentMatch != null)
+            this.filteredSpectrumPeaks = filteredPeaks;
+            this.filteredMatchedFragments = filteredPeaks.Where(x => x.FragmentMatch != null)
                                                .Select(x => x.FragmentMatch);
         }
 
