@@ -146,9 +146,7 @@ namespace TheoreticalFragmentation
 
         public AdductedFragment FindFragmentAdductInformation(double fragmentMass)
         {
-            var adductFragment = this.massFragments[AdductedFragmentCalculator.FragmentKey(fragmentMass)];
-
-            return adductFragment;
+            return this.massFragments[AdductedFragmentCalculator.FragmentKey(fragmentMass)];
         }
 
         static int FragmentKey(double fragmentMz)
