@@ -22,7 +22,7 @@ namespace TheoreticalFragmentation
 		}
 
 		/// <summary>
-		/// Positive delta mass means mass is take off the measured fragment value.
+		/// Positive delta mass means mass is taken off the measured fragment value.
 		/// Negative delta mass means mass is added to the measured fragment value.
 		/// </summary>
 		public double DeltaMass { get { return deltaMass; } }
