@@ -164,10 +164,10 @@ namespace Pritelio.Zalvitro.Parser
             var url = Scan(data, this.urlKeys);
             if (string.IsNullOrEmpty(url) && this.urlFormatters.Any())
             {
-                string urlFromFormatters = ScanForFirstKey(data, this.idKeys).Item2;
-                if (!string.IsNullOrWhiteSpace(urlFromFormatters) && this.urlFormatters.ContainsKey(urlFromFormatters))
+                string idKey = ScanForFirstKey(data, this.idKeys).Item2;
+                if (!string.IsNullOrWhiteSpace(idKey) && this.urlFormatters.ContainsKey(idKey))
                 {
-                    url = string.Format(RedirectUrlFormat, this.urlFormatters[urlFromFormatters], Uri.EscapeDataString(id));
+                    url = string.Format(RedirectUrlFormat, this.urlFormatters[idKey], Uri.EscapeDataString(id));
                 }
             }
 
