@@ -118,25 +118,25 @@ namespace Pritelio.Zalvitro.Parser
         {
             var result = new StringBuilder();
             var ungroupedFormula = GetHillFormula(ungroupedAtoms);
-            bool first = false;
+            bool needsSeparator = false;
             if (!ungroupedFormula.Equals("?", StringComparison.InvariantCultureIgnoreCase) ||
                 !groups.Any())
             {
                 result.Append(GetHillFormula(ungroupedAtoms));
-                first = ungroupedFormula.Length > 0;
+                needsSeparator = ungroupedFormula.Length > 0;
             }
             foreach (var group in groups.Where(g => g.Atoms.Any()))
             {
                 string formula = GetHillFormula(group.Atoms);
                 string charge = GetCharge(formula);
                 formula = formula.Substring(0, formula.Length - charge.Length);
-                if (first)
+                if (needsSeparator)
                     result.Append('.');
                 if (charge.Any())
                     result.AppendFormat("([{0}]{1}){2}", formula, charge, group.Subscript);
                 else
                     result.AppendFormat("[{0}]{1}", formula, group.Subscript);
-                first = true;
+                needsSeparator = true;
             }
             return result.ToString();
         }
