@@ -139,15 +139,15 @@ namespace Pritelio.Zalvitro.Parser
             }
 
             // Autocalculate the best mass if not available (yet)
-            var bestMass = Math.Abs(this.Element.Isotopes.First().Mass - this.Element.AtomicMassNumber - this.MassDifference);
+            var smallestDifference = Math.Abs(this.Element.Isotopes.First().Mass - this.Element.AtomicMassNumber - this.MassDifference);
             this.mass = this.Element.Isotopes.First().Mass;
             foreach (Isotope isotope in this.Element.Isotopes)
             {
-                var massDifference = Math.Abs(isotope.Mass - this.Element.AtomicMassNumber - this.MassDifference);
-                if (massDifference < bestMass)
+                var difference = Math.Abs(isotope.Mass - this.Element.AtomicMassNumber - this.MassDifference);
+                if (difference < smallestDifference)
                 {
                     this.mass = isotope.Mass;
-                    bestMass = massDifference;
+                    smallestDifference = difference;
                 }
             }
 
