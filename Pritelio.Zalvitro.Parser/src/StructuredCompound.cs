@@ -59,10 +59,7 @@ namespace Pritelio.Zalvitro.Parser
             var formula = HillRepresentation.GroupedHillFormula(
                 ungroupedAtoms,
                 groups.Where(group => group.Type == StructuredGroupType.Repeating).ToArray());
-            var compound =
-                new StructuredCompound(formula, atoms, bonds, groups, ungroupedAtoms);
-
-            return compound;
+            return new StructuredCompound(formula, atoms, bonds, groups, ungroupedAtoms);
         }
 
         private StructuredCompound(
