@@ -59,9 +59,9 @@ namespace ChemSpider
             var elementalCompositionElement = element.XPathSelectElement("ElementalComposition");
             if (elementalCompositionElement == null)
             {
-                var p = GetDefault().First();
-                isElementalCompositionEnabled = p.IsElementalCompositionFilterEnabled;
-                elementalComposition = p.ElementalCompositionFilter;
+                var defaultProfile = GetDefault().First();
+                isElementalCompositionEnabled = defaultProfile.IsElementalCompositionFilterEnabled;
+                elementalComposition = defaultProfile.ElementalCompositionFilter;
             }
             else
             {
