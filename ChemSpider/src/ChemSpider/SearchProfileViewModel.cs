@@ -37,16 +37,16 @@ namespace ChemSpider
          dataSources = new ChemSpiderDataSourcesViewModel(initialProfile.Databases, chooseDataSourcesUsageRecorderFactory, chooseDataSourcesDisplayFactory);
          isElementalCompositionFilterEnabled = initialProfile.IsElementalCompositionFilterEnabled;
          isotopeSimilarity = new DoubleWithToleranceTypeViewModel("Isotope similarity", false, new[] { ToleranceType.Percent }, initialProfile.IsotopeSimilarity) { Enabled = initialProfile.IsotopeSimilarity.Enabled, ToleranceTypeIsFixed = true };
-         var isotopeSimilarityIndividualErrorMessageHasNoErrors = isotopeSimilarity.ValueViewModel.WhenAny(vm => vm.Value, change => change.Value <= 100);
+         var isotopeSimilarityIsAtMost100 = isotopeSimilarity.ValueViewModel.WhenAny(vm => vm.Value, change => change.Value <= 100);
          isotopeSimilarityErrorMessage = isotopeSimilarity.ValueViewModel
             .WhenAny(vm => vm.Error, change => change.Value)
-            .CombineLatest(isotopeSimilarityIndividualErrorMessageHasNoErrors, GetIsotopeSimilarityErrorMessage)
+            .CombineLatest(isotopeSimilarityIsAtMost100, GetIsotopeSimilarityErrorMessage)
             .ToProperty(this, me => me.IsotopeSimilarityErrorMessage, null);
          isValid = this.WhenAny(me => me.NameErrorMessage, change => String.IsNullOrEmpty(change.Value))
             .CombineLatest(this.WhenAny(me => me.MassError.IsValid, change => change.Value),
             this.WhenAny(me => me.FragmentMassError.IsValid, change => change.Value),
             this.WhenAny(me => me.IsotopeSimilarity.IsValid, change => change.Value),
-            isotopeSimilarityIndividualErrorMessageHasNoErrors,
+            isotopeSimilarityIsAtMost100,
             (nameIsValid, massErrorIsValid, fragmentMassErrorIsValid, isotopeSimilarityValid, isotopeSimilarityLessThanOrEqual100) =>
                 (nameIsValid && massErrorIsValid && fragmentMassErrorIsValid && isotopeSimilarityValid)
                 ? isotopeSimilarityLessThanOrEqual100 : false)
