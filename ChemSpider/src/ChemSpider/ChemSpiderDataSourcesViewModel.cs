@@ -17,7 +17,7 @@ namespace ChemSpider
         private readonly ReactiveCommand chooseDataSourcesCommand;
         private readonly System.Windows.Media.Color highlightColor;
 
-        public ChemSpiderDataSourcesViewModel(IList<string> dataSources, Func<IRecordChemSpiderDataSourceUsage> usageRecorder, Func<IDisplayChooseChemSpiderDataSourceUi> chooseChemSpiderDataSourceUiFactory)
+        public ChemSpiderDataSourcesViewModel(IList<string> dataSources, Func<IRecordChemSpiderDataSourceUsage> usageRecorderFactory, Func<IDisplayChooseChemSpiderDataSourceUi> chooseChemSpiderDataSourceUiFactory)
         {
             highlightColor = (System.Windows.Media.Color)(System.Windows.Media.ColorConverter.ConvertFromString("#CEEBEA") ?? System.Windows.Media.Colors.LightGray);
 
@@ -46,7 +46,7 @@ namespace ChemSpider
             chooseDataSourcesCommand.Subscribe(_ =>
                                                    {
                                                        var chooseChemSpiderUi = chooseChemSpiderDataSourceUiFactory();
-                                                       var chemSpiderDataSourceUsage = usageRecorder();
+                                                       var chemSpiderDataSourceUsage = usageRecorderFactory();
 
                                                        var chosenDataSources = chooseChemSpiderUi.Show(DataSources, chemSpiderDataSourceUsage);
                                                        DataSources = chosenDataSources.ToArray();
