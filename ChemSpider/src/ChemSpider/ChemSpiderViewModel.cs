@@ -184,7 +184,7 @@ namespace ChemSpider {
             var view = new SearchProfileView();
 
             var viewModel = new SearchProfileViewModel(initialProfile, isNew, () => new RecordChemSpiderDataSourceUsage(UsageDataRecorder),
-                () => chooseChemSpiderDataSourceUiFactory((new ChemSpiderApiService(string.Empty, UsageDataRecorder, new NullSdfRecorder())), view), initialElementalComposition => {
+                () => chooseChemSpiderDataSourceUiFactory(new ChemSpiderApiService(string.Empty, UsageDataRecorder, new NullSdfRecorder()), view), initialElementalComposition => {
                     var elementalCompositionViewModel = new ElementalCompositionViewModel(initialElementalComposition, UsageDataRecorder, operationName);
                     var elementalCompositionView = new ElementalCompositionView{DataContext = elementalCompositionViewModel};
 
