@@ -8,7 +8,7 @@ namespace Pritelio.Metabolomics.Search
     /// </summary>
     public static class WebLink
     {
-        // The tagging FAQ's address is not known from the code; example.com holds its place.
+        // example.com holds the place of the tagging FAQ's address.
         private static readonly IDictionary<string, string> links = new Dictionary<string, string>
             {
                 { "ChemSpider", "http://www.chemspider.com/" },
